@@ -29,6 +29,7 @@ public class DESACTIVARCOMPO_JUGADOR : MonoBehaviour {
         foreach (CircleCollider2D col in coll)
             col.enabled = true;
         muerto = false;
+        DIFICULTAD_JUEGO.PARARTIEMPO = false;
     }
 
     void OnTriggerEnter2D(Collider2D other)

@@ -250,6 +250,14 @@ public class IDIOMAJUEGO : MonoBehaviour {
 		PlayerPrefs.SetInt("aleman.",aleman);
 		PlayerPrefs.SetInt("confirmacion.",confirmacion);
 		PlayerPrefs.Save();
+        BUTTONESPAÑOL.enabled = false;
+        BUTTONALEMAN.enabled = false;
+        BUTTONFRANCES.enabled = false;
+        BUTTONJAPONES.enabled = false;
+        BUTTONINGLES.enabled = false;
+        BUTTONCHINO.enabled = false;
+        BUTTONITALIANO.enabled = false;
+        BUTTONPORTUGUES.enabled = false;
         GetComponent<AudioSource>().Play();
         if (NoDESVANECER == false)
         {

@@ -1,0 +1,7 @@
+using UnityEngine;
+
+/// <summary>
+/// The enemy's firing, as ActivarDisparar switches it: the bursts of MOSTROSMETRALLETA start when
+/// it is first enabled.
+/// </summary>
+public class ENEMIGODISPARACION : MOSTROSMETRALLETA { }
