@@ -87,6 +87,9 @@ namespace UnityEngine.Purchasing
         /// <summary>Product ids a test approved, one purchase each.</summary>
         internal static readonly List<string> approved = new List<string>();
 
+        /// <summary>Only a test calls this: the next purchase of the product is paid.</summary>
+        internal static void Approve(string productId) { approved.Add(productId); }
+
         public static void Initialize(IStoreListener listener, ConfigurationBuilder builder)
         {
             var store = new Store(listener);

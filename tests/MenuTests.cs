@@ -180,6 +180,9 @@ public class MenuTests : World
         Assert.True(GameObject.Find("CONFIGURACIONGLOBAL").activeSelf);
         GameObject.Find("paid").GetComponent<ENLACE_APLI_PAGO>().ENLACEALADEPAGO();
         Assert.Contains("OpenURL: https://play.google.com/store/apps/details?id=com.zenmelix.premiun", Engine.Logs);
+        GameObject.Find("back").GetComponent<regresaralmenu>().salir();
+        Assert.True(Engine.QuitRequested);
+        Engine.QuitRequested = false;
         GameObject.Find("quit").GetComponent<QuitHandler>().salir();
         Assert.True(Engine.QuitRequested);
 
