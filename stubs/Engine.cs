@@ -58,7 +58,7 @@ namespace UnityEngine
         public static void LoadScene(string name) { pendingLoad = name; LoadPending(); }
 
         /// <summary>A prefab: an object outside the scene, never updated, found or hit, only copied.</summary>
-        public static GameObject Prefab(string name) { return new GameObject(name, true) { prefab = true }; }
+        public static GameObject Prefab(string name) { return new GameObject(name, false) { prefab = true }; }
 
         public static void SetAxis(string axisName, float value) { Input.axes[axisName] = value; }
 
@@ -356,6 +356,7 @@ namespace UnityEngine
 
         internal static void AddInvoke(MonoBehaviour owner, string method, float delay, float rate)
         {
+            if (rate <= 0.00001f) throw new ArgumentException("Invoke repeat rate has to be larger than 0.00001F");
             invokes.Add(new Invoker { owner = owner, method = method, next = time + delay, rate = rate });
         }
 
