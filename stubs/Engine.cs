@@ -217,7 +217,7 @@ namespace UnityEngine
             foreach (Component comp in go.components) comp.destroyed = true;
             go.destroyed = true;
             scene.Remove(go);
-            routines.ForEach(r => r.dead |= r.owner.destroyed);
+            StopRoutinesOfInactive();
         }
 
         // ---- scenes
@@ -278,11 +278,17 @@ namespace UnityEngine
 
         internal static void SendMessage(GameObject go, string name, object[] args)
         {
-            if (!go.activeInHierarchy) return;
+            if (!Send(go, name, args)) Debug.LogError("SendMessage " + name + " has no receiver!");
+        }
+
+        /// <summary>Calls the method on every script of an active object, enabled or not; false when none has it.</summary>
+        static bool Send(GameObject go, string name, object[] args)
+        {
+            if (go.destroyed || !go.activeInHierarchy) return true;
             bool received = false;
             foreach (Component c in go.components.ToArray())
                 if (c is MonoBehaviour) received |= Call(c, name, args);
-            if (!received) Debug.LogError("SendMessage " + name + " has no receiver!");
+            return received;
         }
 
         // ---- coroutines and invokes
@@ -388,18 +394,10 @@ namespace UnityEngine
                     var pair = Tuple.Create<Collider2D, Collider2D>(a, b);
                     now.Add(pair);
                     if (contacts.Contains(pair)) continue;
-                    Deliver(a.owner, "OnTriggerEnter2D", b);
-                    Deliver(b.owner, "OnTriggerEnter2D", a);
+                    Send(a.owner, "OnTriggerEnter2D", new object[] { b });
+                    Send(b.owner, "OnTriggerEnter2D", new object[] { a });
                 }
             contacts = now;
-        }
-
-        /// <summary>A physics message: to every script of the object, enabled or not; none is no error.</summary>
-        static void Deliver(GameObject go, string name, object arg)
-        {
-            if (go.destroyed || !go.activeInHierarchy) return;
-            foreach (Component c in go.components.ToArray())
-                if (c is MonoBehaviour) Call(c, name, new[] { arg });
         }
 
         static Transform Root(Transform t) { return t.parent == null ? t : Root(t.parent); }
