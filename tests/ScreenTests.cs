@@ -232,6 +232,13 @@ public class ScreenTests : Game
         Assert.Equal(20, PlayerPrefs.GetInt("vidasx3"));
         store.BUYMyNewProductx20("vidasx20");
         Assert.Equal(20, PlayerPrefs.GetInt("vidasx3"));
+        Text lives = Label("vidas");
+        Add<LIFES>("lifes").text = lives;
+        Engine.Step();
+        UnityPurchasing.Approve("vidasx20pago");
+        store.BuyConsumable("vidasx20pago");
+        Engine.Step();
+        Assert.Equal("VIDASx40", lives.text);
 
         Assert.True(GameObject.Find("ADS").activeSelf);
         UnityPurchasing.Approve("removeads");

@@ -334,6 +334,13 @@ using UnityEngine.Purchasing;
             LIFES.AGGVIDAS1000();
             Debug.Log("compra exitosa se agregaran 1000 vidas");
         }
+        else if (String.Equals(args.purchasedProduct.definition.id, kProductIDConsumable[11], StringComparison.Ordinal))
+        {
+            Debug.Log(string.Format("ProcessPurchase: PASS. Product: '{0}'", args.purchasedProduct.definition.id));
+            // The consumable item has been successfully purchased, add 20 lifes to the player's map
+            Debug.Log("compra exitosa se agregaran 20 vidas");
+            LIFES.AGGVIDAS20();
+        }
 
         // Or ... a non-consumable product has been purchased by this user.
         else if (String.Equals(args.purchasedProduct.definition.id, kProductIDNonConsumable, StringComparison.Ordinal))
