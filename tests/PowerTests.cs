@@ -66,6 +66,10 @@ public class PowerTests : Game
         LANZARENERGIA.NumBolasEnergia = balls;
         activarburbuja.numENERGIBALLPOWER_BIG = bigPickups;
         Engine.Step();
+        pauseMenu.SetActive(true);
+        power.LANZARBOLASENERGIA();
+        Assert.True(LANZARPODERGRANDE.PUEDOLANZAR);
+        pauseMenu.SetActive(false);
         power.LANZARBOLASENERGIA();
         Assert.Equal(ballsLeft, LANZARENERGIA.NumBolasEnergia);
         Assert.Equal(free ? 1 : 0, activarburbuja.numENERGIBALLPOWER_BIG);

@@ -42,8 +42,8 @@ public class LANZARPODERGRANDE : MonoBehaviour {
 							iniciartemblarcamera.SendMessage("tiemblacama4");
 							Instantiate(BOLAENERGIAGRANDE, Disparar.transform.position, Quaternion.identity);
 							StartCoroutine(TIEMPOESPERAACTIVARBUTTONBOLAGRANDE());
-			}
 		PUEDOLANZAR=false;
+			}
 		}else{
 					if(!espectador.activeInHierarchy && !gameover.activeInHierarchy && !PAUSA.activeInHierarchy){
 				if(activarburbuja.numENERGIBALLPOWER_BIG>=2){
@@ -55,8 +55,8 @@ public class LANZARPODERGRANDE : MonoBehaviour {
 							iniciartemblarcamera.SendMessage("tiemblacama4");
 							Instantiate(BOLAENERGIAGRANDE, Disparar.transform.position, Quaternion.identity);
 							StartCoroutine(TIEMPOESPERAACTIVARBUTTONBOLAGRANDE());
-			}
 		PUEDOLANZAR=false;
+			}
 		}
 
 	}
