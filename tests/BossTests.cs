@@ -90,6 +90,12 @@ public class BossTests : Game
         Touch("AVION");
         Assert.False(pause.GetComponent<CircleCollider2D>().enabled);
         Assert.Equal(1, Time.timeScale);
+
+        Engine.LoadScene("flapy bird");
+        Engine.Step();
+        Touch("BOMBAPREFAB");
+        Assert.True(pause.pause.activeSelf);
+        Assert.False(pause.GetComponent<CircleCollider2D>().enabled);
     }
 
     [Fact]

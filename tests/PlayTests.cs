@@ -21,16 +21,17 @@ public class PlayTests : Game
             follower.player = bird.gameObject;
         });
         Engine.SetAxis("Horizontal", 1);
+        Engine.SetAxis("Vertical", 0.5f);
         Engine.Step();
         Assert.Equal(0.9f, bird.transform.position.x, 3);
+        Assert.Equal(0.45f, bird.transform.position.y, 3);
         Assert.Equal(1.455918f, bird.transform.localScale.x);
         Assert.True(bird.GetComponent<AudioSource>().isPlaying);
 
         Engine.SetAxis("Horizontal", -1);
-        Engine.SetAxis("Vertical", 0.5f);
         Engine.Step();
         Assert.Equal(0f, bird.transform.position.x, 3);
-        Assert.Equal(0.45f, bird.transform.position.y, 3);
+        Assert.Equal(0.9f, bird.transform.position.y, 3);
         Assert.Equal(-1.455918f, bird.transform.localScale.x);
         Assert.Equal(-1f, bird.disparador.transform.localScale.x);
         Assert.Equal(-1f, bird.Girarmisil.transform.localScale.x);

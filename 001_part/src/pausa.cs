@@ -150,7 +150,7 @@ public class pausa : MonoBehaviour
 		{
 			Time.timeScale = 1;
 		}
-		// The last three checks compare the tag, not the name.
+		// The objeto10 check compares the tag, not the name.
 		if (other.gameObject.tag == objeto10) {
 			pause.SetActive(true);
 			GetComponent<CircleCollider2D>().enabled = false;
@@ -160,7 +160,7 @@ public class pausa : MonoBehaviour
 		{
 			Time.timeScale = 1;
 		}
-		if (other.gameObject.tag == objeto11) {
+		if (other.gameObject.name == objeto11) {
 			pause.SetActive(true);
 			GetComponent<CircleCollider2D>().enabled = false;
 			player.GetComponent<Animator>().enabled = false;
@@ -169,7 +169,7 @@ public class pausa : MonoBehaviour
 		{
 			Time.timeScale = 1;
 		}
-		if (other.gameObject.tag == objeto12) {
+		if (other.gameObject.name == objeto12) {
 			pause.SetActive(true);
 			GetComponent<CircleCollider2D>().enabled = false;
 			player.GetComponent<Animator>().enabled = false;

@@ -30,14 +30,14 @@ public class volar : MonoBehaviour
 	{
 		float horizontal = Input.GetAxis("Horizontal");
 		float vertical = Input.GetAxis("Vertical");
-		// The clip is assigned every frame before Play is called.
+		// The clip is assigned every frame; Play starts it only when it is not already playing, so
+		// it plays through while right is held.
 		GetComponent<AudioSource>().clip = sonidopagaro;
 		if (horizontal > 0) {
-			GetComponent<AudioSource>().Play();
+			if (!GetComponent<AudioSource>().isPlaying) GetComponent<AudioSource>().Play();
 			// Speed is in units per second; at full input, 45 × 0.02 = 0.9 units per frame at 50
 			// fps.
 			this.transform.Translate(horizontal * velocidad * Time.deltaTime, 0, 0);
-			this.transform.Translate(0, vertical * velocidad * Time.deltaTime, 0);
 			// The sign of the x scale sets which way the bird faces. disparador and Girarmisil are
 			// set to the same sign so they turn with it.
 			var x = 1.455918f;
