@@ -74,8 +74,8 @@ public class MenuTests : World
     [InlineData("Italian", 4)] [InlineData("JAPAN", 5)] [InlineData("china", 6)] [InlineData("Aleman", 7)]
     public void EachLanguageButtonSavesOnlyItsFlagAndLocksTheButtons(string handler, int flag)
     {
+        foreach (string key in keys) PlayerPrefs.SetInt(key, 1);
         Scene("menu", () => BuildMenu());
-        chooser.English();
         typeof(IDIOMAJUEGO).GetMethod(handler).Invoke(chooser, null);
         Assert.Equal(Enumerable.Range(0, 8).Select(i => i == flag ? 1 : 0), keys.Select(PlayerPrefs.GetInt));
         Assert.All(buttons, b => Assert.False(b.enabled));
@@ -172,9 +172,8 @@ public class MenuTests : World
         {
             Add<regresaralmenu>("back");
             Add<QuitHandler>("quit");
-            Add<SETIING>("settings");
+            Add<SETIING>("settings").CONFIGURACIONGLOBAL = Make("CONFIGURACIONGLOBAL", active: false);
             Add<ENLACE_APLI_PAGO>("paid");
-            Make("CONFIGURACIONGLOBAL");
         });
         GameObject.Find("settings").GetComponent<SETIING>().SETTING();
         Assert.True(GameObject.Find("CONFIGURACIONGLOBAL").activeSelf);
@@ -210,7 +209,7 @@ public class MenuTests : World
         Assert.True(source.isPlaying);
     }
 
-    /// <summary>A one-request-at-a-time HTTP server on this machine: half the body, then the rest once let go.</summary>
+    /// <summary>A one-request-at-a-time HTTP server on this machine: 95 % of the body, then the rest once let go.</summary>
     sealed class SongServer : IDisposable
     {
         readonly TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
@@ -238,10 +237,10 @@ public class MenuTests : World
                         byte[] header = Encoding.ASCII.GetBytes(head + "\r\nContent-Length: " + (found ? body.Length : 0) + "\r\nConnection: close\r\n\r\n");
                         stream.Write(header, 0, header.Length);
                         if (!found) continue;
-                        stream.Write(body, 0, 500);
+                        stream.Write(body, 0, 950);
                         stream.Flush();
                         letGo.Wait();
-                        stream.Write(body, 500, 500);
+                        stream.Write(body, 950, 50);
                     }
             }
             catch (Exception) { }
@@ -282,7 +281,7 @@ public class MenuTests : World
 
             songs.Urlmusica11 = new[] { server.Url("/song.mp3") };
             songs.musica11();
-            WaitFor(() => songs.guarda.text == "Download 50%");
+            WaitFor(() => songs.guarda.text == "Download 95%");
             Assert.Equal("Conectando... ", songs.textoboton11.text);
             Assert.False(songs.Button11.enabled);
             server.letGo.Set();
@@ -291,6 +290,9 @@ public class MenuTests : World
             Assert.Equal("Play", songs.textoboton2.text);
             Assert.True(songs.GetComponent<AudioSource>().isPlaying);
             Assert.True(songs.Button11.enabled);
+            songs.GetComponent<AudioSource>().Stop();
+            Engine.Step();
+            Assert.Equal("Reproduciendo...", songs.textoboton11.text);
         }
     }
 }

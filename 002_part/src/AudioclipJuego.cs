@@ -507,9 +507,9 @@ public class AudioclipJuego : MonoBehaviour {
 			else{
 				textoboton1.text = "Conectando... ";
 			}
-			// The request is treated as failed when it is nearly or fully finished but nothing is
+			// The request is treated as failed when it has finished but its song never started
 			// playing. Re-enabling the button lets the user click it to retry.
-			if(audio.isPlaying == false && www.progress > 0.9 && www.progress != null){
+			if(audio.isPlaying == false && www.isDone == true && DESCARGADOAUDIO1 == false){
 				textoboton1.text = "Error Reintentar";
 				Debug.Log("condicion failed aduio no is playing");
 				guarda.text = "Failed Error de conexion ";
@@ -550,7 +550,7 @@ public class AudioclipJuego : MonoBehaviour {
 			else{
 				textoboton2.text = "Conectando... ";
 			}
-			if(audio.isPlaying == false && www2.progress > 0.9 && www2.progress != null){
+			if(audio.isPlaying == false && www2.isDone == true && DESCARGADOAUDIO2 == false){
 				textoboton2.text = "Error Reintentar";
 				Debug.Log("condicion failed aduio no is playing");
 				guarda.text = "Failed Error de conexion ";
@@ -586,7 +586,7 @@ public class AudioclipJuego : MonoBehaviour {
 			else{
 				textoboton3.text = "Conectando... ";
 			}
-			if(audio.isPlaying == false && www3.progress > 0.9 && www3.progress != null){
+			if(audio.isPlaying == false && www3.isDone == true && DESCARGADOAUDIO3 == false){
 				textoboton3.text = "Error Reintentar";
 				Debug.Log("condicion failed aduio no is playing");
 				guarda.text = "Failed Error de conexion ";
@@ -622,7 +622,7 @@ public class AudioclipJuego : MonoBehaviour {
 			else{
 				textoboton4.text = "Conectando... ";
 			}
-			if(audio.isPlaying == false && www4.progress > 0.9 && www4.progress != null){
+			if(audio.isPlaying == false && www4.isDone == true && DESCARGADOAUDIO4 == false){
 				textoboton4.text = "Error Reintentar";
 				Debug.Log("condicion failed aduio no is playing");
 				guarda.text = "Failed Error de conexion ";
@@ -658,7 +658,7 @@ public class AudioclipJuego : MonoBehaviour {
 			else{
 				textoboton5.text = "Conectando... ";
 			}
-			if(audio.isPlaying == false && www5.progress > 0.9 && www5.progress != null){
+			if(audio.isPlaying == false && www5.isDone == true && DESCARGADOAUDIO5 == false){
 				textoboton5.text = "Error Reintentar";
 				Debug.Log("condicion failed aduio no is playing");
 				guarda.text = "Failed Error de conexion ";
@@ -694,7 +694,7 @@ public class AudioclipJuego : MonoBehaviour {
 			else{
 				textoboton6.text = "Conectando... ";
 			}
-			if(audio.isPlaying == false && www6.progress > 0.9 && www6.progress != null){
+			if(audio.isPlaying == false && www6.isDone == true && DESCARGADOAUDIO6 == false){
 				textoboton6.text = "Error Reintentar";
 				Debug.Log("condicion failed aduio no is playing");
 				guarda.text = "Failed Error de conexion ";
@@ -730,7 +730,7 @@ public class AudioclipJuego : MonoBehaviour {
 			else{
 				textoboton7.text = "Conectando... ";
 			}
-			if(audio.isPlaying == false && www7.progress > 0.9 && www7.progress != null){
+			if(audio.isPlaying == false && www7.isDone == true && DESCARGADOAUDIO7 == false){
 				textoboton7.text = "Error Reintentar";
 				Debug.Log("condicion failed aduio no is playing");
 				guarda.text = "Failed Error de conexion ";
@@ -766,7 +766,7 @@ public class AudioclipJuego : MonoBehaviour {
 			else{
 				textoboton8.text = "Conectando... ";
 			}
-			if(audio.isPlaying == false && www8.progress > 0.9 && www8.progress != null){
+			if(audio.isPlaying == false && www8.isDone == true && DESCARGADOAUDIO8 == false){
 				textoboton8.text = "Error Reintentar";
 				Debug.Log("condicion failed aduio no is playing");
 				guarda.text = "Failed Error de conexion ";
@@ -802,7 +802,7 @@ public class AudioclipJuego : MonoBehaviour {
 			else{
 				textoboton9.text = "Conectando... ";
 			}
-			if(audio.isPlaying == false && www9.progress > 0.9 && www9.progress != null){
+			if(audio.isPlaying == false && www9.isDone == true && DESCARGADOAUDIO9 == false){
 				textoboton9.text = "Error Reintentar";
 				Debug.Log("condicion failed aduio no is playing");
 				guarda.text = "Failed Error de conexion ";
@@ -839,7 +839,7 @@ public class AudioclipJuego : MonoBehaviour {
 			else{
 				textoboton10.text = "Conectando... ";
 			}
-			if(audio.isPlaying == false && www10.progress > 0.9 && www10.progress != null){
+			if(audio.isPlaying == false && www10.isDone == true && DESCARGADOAUDIO10 == false){
 				textoboton10.text = "Error Reintentar";
 				Debug.Log("condicion failed aduio no is playing");
 				guarda.text = "Failed Error de conexion ";
@@ -879,7 +879,7 @@ public class AudioclipJuego : MonoBehaviour {
 			}
 			// Reaching this with no song playing re-enables the button. The next click runs play11
 			// again and chooses a new random entry, because the downloaded flag is still false.
-			if(audio.isPlaying == false && www11.progress > 0.9 && www11.progress != null){
+			if(audio.isPlaying == false && www11.isDone == true && DESCARGADOAUDIO11 == false){
 				textoboton11.text = "Error Reintentar";
 				Debug.Log("condicion failed aduio no is playing");
 				guarda.text = "Failed Error de conexion ";

@@ -54,8 +54,9 @@ public class HEALTHENEMY : MonoBehaviour {
 	void FixedUpdate () {
 		if (estoyvivo==true)DIFICULTAD_JUEGO.vivo=true;
 		AudioSource Cameratemblar = GameObject.Find ("Main Camera").GetComponent<AudioSource> ();
-		// The death sequence runs from the physics step. Destroying the object stops later checks,
-		// and the Spawner and DIFICULTAD_JUEGO flags are flipped on the way out.
+		// The death sequence runs from the physics step. Destroy waits for the end of the frame, so
+		// the script is disabled to keep later steps of the same frame from running it again; the
+		// Spawner and DIFICULTAD_JUEGO flags are flipped on the way out.
 		if (vida <= 0) {
 			Cameratemblar.Play();
 			activarspam ();
@@ -70,6 +71,7 @@ public class HEALTHENEMY : MonoBehaviour {
 			estoyvivo=false;
 			DIFICULTAD_JUEGO.vivo=false;
 			Destroy (this.gameObject);
+			enabled = false;
 		}
 	}
 

@@ -32,7 +32,7 @@ public class IDIOMAJUEGO : MonoBehaviour {
     public GameObject FONDONEGRO;
     /// <summary>
     /// Static mirrors of the saved flags. They are refreshed every frame once "confirmacion." is 1;
-    /// after a choice exactly one is 1, and until then all stay 0.
+    /// after a choice confir_9 and exactly one language flag are 1, and until then all stay 0.
     /// </summary>
     public static int españ_1;
     public static int franc_2;
@@ -134,6 +134,7 @@ public class IDIOMAJUEGO : MonoBehaviour {
                     japo_6 = PlayerPrefs.GetInt("japones.");
                     chin_7 = PlayerPrefs.GetInt("chino.");
                     alem_8 = PlayerPrefs.GetInt("aleman.");
+                    confir_9 = PlayerPrefs.GetInt("confirmacion.");
 
                 }
                 // With no confirmation, the chooser is forced on and the loading screen off every

@@ -67,10 +67,10 @@ public class MENUprincipalidioma : MonoBehaviour
         else if (IDIOMAJUEGO.portu_3 == 1)
         {
 
-            texto1.text = "Jouer";
-            texto2.text = "Jouer";
-            texto3.text = "Sortir";
-            texto4.text = "Sortir";
+            texto1.text = "Jogar";
+            texto2.text = "Jogar";
+            texto3.text = "Sair";
+            texto4.text = "Sair";
             texto5.text = "Entertainment games Studios 2017 Presentes:";
             texto6.text = "Carregar por favor espera ...";
             texto7.text = "2017 Pássaro Fullming criado por marco vidal soto";

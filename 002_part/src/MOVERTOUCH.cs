@@ -22,12 +22,12 @@ public class MOVERTOUCH : MonoBehaviour {
 		Vector2 input = new Vector2 (CrossPlatformInputManager.GetAxis ("Horizontal"), CrossPlatformInputManager.GetAxis ("Vertical"));
 		h = input.x;
 		v = input.y;
-		// The clip is reassigned every frame, and Play below restarts it on each frame that h is
-		// positive.
+		// The clip is reassigned every frame; Play below starts it only when it is not already
+		// playing, so it plays through while h stays positive.
 		GetComponent<AudioSource> ().clip = sonidopagaro;
 
 		if (h > 0) {
-			GetComponent<AudioSource> ().Play ();
+			if (!GetComponent<AudioSource> ().isPlaying) GetComponent<AudioSource> ().Play ();
 			transform.Translate (h / 2 * velocidad * Time.deltaTime, 0f, 0f);
 			transform.localScale =new Vector3 (1.455918f, 1.455918f, 1.455918f);
 			disparador.transform.localScale = new Vector3(1f , 1f , 1f);

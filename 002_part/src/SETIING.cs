@@ -1,5 +1,6 @@
 using UnityEngine;
 public class SETIING : MonoBehaviour {
+    public GameObject CONFIGURACIONGLOBAL;
 
 
 
@@ -15,9 +16,9 @@ public class SETIING : MonoBehaviour {
     }
     public void SETTING()
     {
-        // GameObject.Find only returns active objects, so this returns null if the object is
-        // already inactive.
-        GameObject CONFIGGLOBAl = GameObject.Find("CONFIGURACIONGLOBAL");
+        // Wired in the editor: GameObject.Find only returns active objects, and this one stays
+        // inactive until it is shown here.
+        GameObject CONFIGGLOBAl = CONFIGURACIONGLOBAL;
         CONFIGGLOBAl.SetActive(true);
 
     }
