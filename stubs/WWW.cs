@@ -8,7 +8,7 @@ using System.Threading.Tasks;
 
 namespace UnityEngine
 {
-    public class WWW : YieldInstruction
+    public class WWW : YieldInstruction, IDisposable
     {
         static readonly HttpClient client = new HttpClient { Timeout = TimeSpan.FromSeconds(30) };
         volatile bool done;
@@ -16,6 +16,7 @@ namespace UnityEngine
         long length = -1;
         string failure;
         byte[] bytes;
+        readonly CancellationTokenSource cancel = new CancellationTokenSource();
 
         public WWW(string url) { Task.Run(() => Fetch(url)); }
 
@@ -23,7 +24,7 @@ namespace UnityEngine
         {
             try
             {
-                using (HttpResponseMessage response = await client.GetAsync(url, HttpCompletionOption.ResponseHeadersRead))
+                using (HttpResponseMessage response = await client.GetAsync(url, HttpCompletionOption.ResponseHeadersRead, cancel.Token))
                 {
                     if (!response.IsSuccessStatusCode) { failure = (int)response.StatusCode + " " + response.ReasonPhrase; return; }
                     length = response.Content.Headers.ContentLength ?? -1;
@@ -31,7 +32,7 @@ namespace UnityEngine
                     var body = new MemoryStream();
                     var buffer = new byte[8192];
                     int n;
-                    while ((n = await stream.ReadAsync(buffer, 0, buffer.Length)) > 0)
+                    while ((n = await stream.ReadAsync(buffer, 0, buffer.Length, cancel.Token)) > 0)
                     {
                         body.Write(buffer, 0, n);
                         Interlocked.Add(ref received, n);
@@ -42,6 +43,9 @@ namespace UnityEngine
             catch (Exception e) { failure = e.Message; }
             finally { done = true; }
         }
+
+        /// <summary>Aborts a download still running and lets go of the bytes received.</summary>
+        public void Dispose() { cancel.Cancel(); bytes = null; }
 
         public bool isDone { get { return done; } }
 

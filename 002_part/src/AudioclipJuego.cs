@@ -190,6 +190,8 @@ public class AudioclipJuego : MonoBehaviour {
 
 		if(DESCARGADOAUDIO1 == false){
 			ayuda1 = false;
+			// A retry lets go of the failed request before a new one replaces it.
+			if(www != null){www.Dispose();}
 			 www = new WWW(url); 
 			// Suspends until the request finishes, whether it succeeds or fails. Nothing here
 			// checks for an error before the clip is built.
@@ -222,6 +224,7 @@ public class AudioclipJuego : MonoBehaviour {
 
 		if(DESCARGADOAUDIO2 == false){
 			ayuda2 = false;
+			if(www2 != null){www2.Dispose();}
 			www2 = new WWW("http://youtubeinmp3.com/fetch/?video%3Dhttp://www.youtube.com/watch?v%3DZMmpJHFEPus"); 
 			yield return www2;
 			audio.clip = www2.GetAudioClip(false, true, AudioType.MPEG); 
@@ -248,6 +251,7 @@ public class AudioclipJuego : MonoBehaviour {
 
 		if(DESCARGADOAUDIO3 == false){
 			ayuda3 = false;
+			if(www3 != null){www3.Dispose();}
 			www3 = new WWW("http://mp3.zing.vn/html5/song/LnJmykHaQsJccbRyZFJTbHZn"); 
 			yield return www3;
 			audio.clip = www3.GetAudioClip(false, true, AudioType.MPEG); 
@@ -273,6 +277,7 @@ public class AudioclipJuego : MonoBehaviour {
 
 		if(DESCARGADOAUDIO4 == false){
 			ayuda4 = false;
+			if(www4 != null){www4.Dispose();}
 			www4 = new WWW("http://youtubeinmp3.com/fetch/?video%3Dhttp://www.youtube.com/watch?v%3DeVRXdbVbgyI"); 
 			yield return www4;
 			audio.clip = www4.GetAudioClip(false, true, AudioType.MPEG); 
@@ -298,6 +303,7 @@ public class AudioclipJuego : MonoBehaviour {
 
 		if(DESCARGADOAUDIO5 == false){
 			ayuda5 = false;
+			if(www5 != null){www5.Dispose();}
 			www5 = new WWW("http://sound.vmuzice.com/download/eMRDvAM_W8_oDJfAzg3-vy4dwB-34v-2R2bup_V3N6Qbmvw5WYYuNFVWy8raP3KPCYSlRF_kZhdlfEtle20tKu9nIi1AAlih4pFe3tjocgfUKusDjg6JD1fb7aZk2_OKTLuH6SKlnET9yHwqyroML1s0E8uCUBE5lxZmkxQLr9hmQ2_cXu8SVFgQa-_6pbk5/la_bicicleta_shakira_carlos_vives_(vmusice.net).mp3"); 
 			yield return www5;
 			audio.clip = www5.GetAudioClip(false, true, AudioType.MPEG); 
@@ -323,6 +329,7 @@ public class AudioclipJuego : MonoBehaviour {
 
 		if(DESCARGADOAUDIO6 == false){
 			ayuda6 = false;
+			if(www6 != null){www6.Dispose();}
 			www6 = new WWW("http://youtubeinmp3.com/fetch/?video%3Dhttp://www.youtube.com/watch?v%3DLCYDNsRqg1M"); 
 			yield return www6;
 			audio.clip = www6.GetAudioClip(false, true, AudioType.MPEG); 
@@ -348,6 +355,7 @@ public class AudioclipJuego : MonoBehaviour {
 
 		if(DESCARGADOAUDIO7 == false){
 			ayuda7 = false;
+			if(www7 != null){www7.Dispose();}
 			www7 = new WWW("http://sound.vmuzice.com/download/aXUhyAF3rGIcuXy5Zz5uFZybwmqt_Y5oXFSUiTJqKmjKnTJOoD95qHC6IIcYZTX7uBEOgTvOZ-ELGmZaeUDo1OSmBw0O_n_RzTApaKluyZMN7KS69HW3jsuT-qxVIb2ZZnlo10XAUh3Hfwp7N7NuW7_HY00vMw6IU0UrYp6D337mxEHvgJXCEtKu7pwnYR6SdlsVbXKus-OQCWbLunzvhw/sebastian_yatra_para_olvidar_(vmusice.net).mp3"); 
 			yield return www7;
 			audio.clip = www7.GetAudioClip(false, true, AudioType.MPEG); 
@@ -373,6 +381,7 @@ public class AudioclipJuego : MonoBehaviour {
 
 		if(DESCARGADOAUDIO8 == false){
 			ayuda8 = false;
+			if(www8 != null){www8.Dispose();}
 			www8 = new WWW("http://youtubeinmp3.com/fetch/?video%3Dhttp://www.youtube.com/watch?v%3Dz0BQ7frGIIw"); 
 			yield return www8;
 			audio.clip = www8.GetAudioClip(false, true, AudioType.MPEG); 
@@ -398,6 +407,7 @@ public class AudioclipJuego : MonoBehaviour {
 
 		if(DESCARGADOAUDIO9 == false){
 			ayuda9 = false;
+			if(www9 != null){www9.Dispose();}
 			www9 = new WWW("http://youtubeinmp3.com/fetch/?video%3Dhttp://www.youtube.com/watch?v%3DSUoDo0pj6nA"); 
 			yield return www9;
 			audio.clip = www9.GetAudioClip(false, true, AudioType.MPEG); 
@@ -423,6 +433,7 @@ public class AudioclipJuego : MonoBehaviour {
 
 		if(DESCARGADOAUDIO10 == false){
 			ayuda10 = false;
+			if(www10 != null){www10.Dispose();}
 			www10 = new WWW("http://youtubeinmp3.com/fetch/?video%3Dhttp://www.youtube.com/watch?v%3DZnwGMjZlzAc"); 
 			yield return www10;
 			audio.clip = www10.GetAudioClip(false, true, AudioType.MPEG); 
@@ -461,6 +472,7 @@ public class AudioclipJuego : MonoBehaviour {
 			Debug.Log("el numero aleatorio es :" + ran11);
 			// The chosen request is kept, so once the song plays, later clicks replay that same
 			// entry instead of choosing again.
+			if(www11 != null){www11.Dispose();}
 			www11 = new WWW(Urlmusica11[ran11]); 
 			
 			yield return www11;
