@@ -18,8 +18,7 @@ public class SETIING : MonoBehaviour {
     {
         // Wired in the editor: GameObject.Find only returns active objects, and this one stays
         // inactive until it is shown here.
-        GameObject CONFIGGLOBAl = CONFIGURACIONGLOBAL;
-        CONFIGGLOBAl.SetActive(true);
+        CONFIGURACIONGLOBAL.SetActive(true);
 
     }
 }

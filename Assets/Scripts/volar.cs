@@ -40,18 +40,15 @@ public class volar : MonoBehaviour
 			this.transform.Translate(horizontal * velocidad * Time.deltaTime, 0, 0);
 			// The sign of the x scale sets which way the bird faces. disparador and Girarmisil are
 			// set to the same sign so they turn with it.
-			var x = 1.455918f;
-			var tempScale = this.transform.localScale;
-			tempScale.x = x;
-			this.transform.localScale = tempScale;
-			var y = 1;
-			var tempScalex = disparador.transform.localScale;
-			tempScalex.x = y;
-			disparador.transform.localScale = tempScalex;
-			var x3 = 1;
-			var tempScale3 = Girarmisil.transform.localScale;
-			tempScale3.x = x3;
-			Girarmisil.transform.localScale = tempScale3;
+			var escala = this.transform.localScale;
+			escala.x = 1.455918f;
+			this.transform.localScale = escala;
+			var escaladisparador = disparador.transform.localScale;
+			escaladisparador.x = 1;
+			disparador.transform.localScale = escaladisparador;
+			var escalamisil = Girarmisil.transform.localScale;
+			escalamisil.x = 1;
+			Girarmisil.transform.localScale = escalamisil;
 		}
 		else
 		{
@@ -67,18 +64,15 @@ public class volar : MonoBehaviour
 		// This flips only when the bird is facing right, so holding left does not rewrite the
 		// scales every frame.
 		if ((this.transform.localScale.x > 0) && (horizontal < 0)) {
-			var x_0 = -1.455918f;
-			var tempScale_0 = this.transform.localScale;
-			tempScale_0.x = x_0;
-			this.transform.localScale = tempScale_0;
-			var x_1 = -1;
-			var tempScalex_0 = disparador.transform.localScale;
-			tempScalex_0.x = x_1;
-			disparador.transform.localScale = tempScalex_0;
-			var x3_0 = -1;
-			var tempScale3_0 = Girarmisil.transform.localScale;
-			tempScale3_0.x = x3_0;
-			Girarmisil.transform.localScale = tempScale3_0;
+			var escala = this.transform.localScale;
+			escala.x = -1.455918f;
+			this.transform.localScale = escala;
+			var escaladisparador = disparador.transform.localScale;
+			escaladisparador.x = -1;
+			disparador.transform.localScale = escaladisparador;
+			var escalamisil = Girarmisil.transform.localScale;
+			escalamisil.x = -1;
+			Girarmisil.transform.localScale = escalamisil;
 		}
 	}
 	
