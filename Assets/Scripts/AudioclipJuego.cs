@@ -49,10 +49,10 @@ public class AudioclipJuego : MonoBehaviour {
 	WWW www10;
 	WWW www11;
 	
+	public float valor;
 	/// <summary>
 	/// num holds 0 until the first click, then 1 to 11 for the button whose request Update tracks.
 	/// </summary>
-	public float valor;
 	public int num;
 
 	bool ayuda1;
@@ -67,10 +67,6 @@ public class AudioclipJuego : MonoBehaviour {
 	bool ayuda10;
 	bool ayuda11;
 
-	/// <summary>
-	/// Becomes true when a song has started playing. From then on its button replays the stored
-	/// request instead of downloading it again.
-	/// </summary>
 	public bool conf=true;
 
 	public Button Button1;
